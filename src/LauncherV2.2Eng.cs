@@ -80,6 +80,11 @@ namespace LauncherV2English
                 lblOnlinePath.Text = Convert.ToString(Properties.Settings.Default.steamOri);
                 lblSoloPath.Text = Convert.ToString(Properties.Settings.Default.steamMod);
             }
+            else
+            {
+                lblOnlinePath.Text = Convert.ToString(Properties.Settings.Default.GTAV); // Set Paths
+                lblSoloPath.Text = Convert.ToString(Properties.Settings.Default.GTAVMOD);
+            }
             
             // GTAV Online
             
@@ -165,11 +170,6 @@ namespace LauncherV2English
                 chkRage.Enabled = false;
             }
 
-            // The labels are set from the plain settings again, overwriting the Steam paths shown
-            // above.
-            lblOnlinePath.Text = Convert.ToString(Properties.Settings.Default.GTAV); // Set Paths
-            lblSoloPath.Text = Convert.ToString(Properties.Settings.Default.GTAVMOD);
-
             string LAUNCHER_PATH1 = "";
             LAUNCHER_PATH1 = GTAV_FOLDER + @"\GTAVLauncher.exe";
 
@@ -190,9 +190,6 @@ namespace LauncherV2English
                 MessageBox.Show("GTAVLauncher.exe not found, maybe paths are invalid. Please reset paths and set new ones.");
                 btnApply.Enabled = false;
             }
-
-            lblOnlinePath.Text = Convert.ToString(Properties.Settings.Default.GTAV); // Set Paths
-            lblSoloPath.Text = Convert.ToString(Properties.Settings.Default.GTAVMOD);
         }
 
 
@@ -231,10 +228,6 @@ namespace LauncherV2English
         private void btnApply_Click_1(object sender, EventArgs e)
         {
             RegistryKey rKey = null;
-            RegistrySecurity rs = new RegistrySecurity();
-            string user = Environment.UserDomainName + "\\" + Environment.UserName;
-            rs.AddAccessRule(new RegistryAccessRule(user, RegistryRights.WriteKey,
-                InheritanceFlags.None, PropagationFlags.None, AccessControlType.Allow));
 
             if (rbSoloMode.Checked)
             {
