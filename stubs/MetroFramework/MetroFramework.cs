@@ -5,11 +5,11 @@ using System.Windows.Forms;
 
 namespace MetroFramework
 {
-    public enum MetroColorStyle { Default, Black, White, Silver, Blue, Green, Lime, Teal, Orange, Brown, Pink, Magenta, Purple, Red, Yellow }
+    public enum MetroColorStyle { Blue, Silver }
 
-    public enum MetroLabelWeight { Light, Regular, Bold }
+    public enum MetroLabelWeight { Regular }
 
-    public enum MetroTileTextSize { Small, Medium, Tall }
+    public enum MetroTileTextSize { Tall }
 
     public static class MetroMessageBox
     {
@@ -28,11 +28,7 @@ namespace MetroFramework.Forms
 
         public MetroColorStyle Style { get; set; }
 
-        public bool Resizable
-        {
-            get { return FormBorderStyle == FormBorderStyle.Sizable; }
-            set { FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle; }
-        }
+        public bool Resizable { get; set; }
     }
 }
 
