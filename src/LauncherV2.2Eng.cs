@@ -298,10 +298,10 @@ namespace LauncherV2English
                             System.Threading.Thread.Sleep(5000);
                         }
                         // The link is created at the original GTAV path, which by now was renamed
-                        // away or deleted, pointing at the "(modded)" folder; the return value is
-                        // not checked, so a failed link (no admin rights, path still occupied)
-                        // leaves nothing at GTAV and no message.
-                        CreateSymbolicLink(gtav, gtavmod, SYMBLOC_LINK_FLAG_DIRECTORY);
+                        // away or deleted, pointing at the "(modded)" folder; a failed link (no admin
+                        // rights, path still occupied) stops here with a message, before "Finished !".
+                        if (!CreateSymbolicLink(gtav, gtavmod, SYMBLOC_LINK_FLAG_DIRECTORY))
+                        { System.Windows.Forms.MessageBox.Show("ERROR ! Link not created at " + gtav + ", please restart the launcher !"); return; }
                       
                     }
                 }
@@ -394,7 +394,8 @@ namespace LauncherV2English
 
                         // Same link step as in solo mode, but pointing GTAV back at the
                         // "(original)" folder.
-                        CreateSymbolicLink(gtav, gtavori, SYMBLOC_LINK_FLAG_DIRECTORY);
+                        if (!CreateSymbolicLink(gtav, gtavori, SYMBLOC_LINK_FLAG_DIRECTORY))
+                        { System.Windows.Forms.MessageBox.Show("ERROR ! Link not created at " + gtav + ", please restart the launcher !"); return; }
                         
                     }
 

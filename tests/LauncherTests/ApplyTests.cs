@@ -75,6 +75,14 @@ namespace LauncherTests
                 Assert.Equal(new[] { ": Deleting the old file...", ": Please wait..." }, user.Seen);
                 Assert.True(File.Exists(Path.Combine(gtav, "original.txt")));
                 Assert.True(File.Exists(Path.Combine(Settings.Default.steamMod, "modded.txt")));
+                launcher.Close();
+
+                // A file left at the original path: the link can't be made there, and Apply says so.
+                Directory.Delete(gtav, true);
+                File.WriteAllText(gtav, "leftover");
+                Apply(launcher = user.Open(), "rbSoloMode");
+                Assert.Contains(": ERROR ! Link not created at " + gtav + ", please restart the launcher !", user.Seen);
+                Assert.NotEqual("Finished !", Get<MetroLabel>(launcher, "uiProgressBar").Text);
             }
         }
     }
