@@ -15,7 +15,7 @@ namespace LauncherV2English
 {
     public class LauncherV22Eng : MetroForm
     {
-        const UInt32 SYMBLOC_LINK_FLAG_DIRECTORY = 0x1;
+        const UInt32 SYMBOLIC_LINK_FLAG_DIRECTORY = 0x1;
 
         private System.ComponentModel.IContainer components;
         private MetroLabel lblOnlinePath;
@@ -50,7 +50,7 @@ namespace LauncherV2English
         public LauncherV22Eng()
         {
             
-            Load += LauncherV2Eng2lishform_Load;
+            Load += LauncherV22Eng_Load;
         }
 
 
@@ -61,7 +61,7 @@ namespace LauncherV2English
         /// folders, checks for the hook and launcher executables, and disables Apply when either
         /// folder or the launcher is missing.
         /// </summary>
-        void LauncherV2Eng2lishform_Load(Object sender, System.EventArgs e)
+        void LauncherV22Eng_Load(Object sender, System.EventArgs e)
         {
             InitializeComponent();
 
@@ -300,7 +300,7 @@ namespace LauncherV2English
                         // The link is created at the original GTAV path, which by now was renamed
                         // away or deleted, pointing at the "(modded)" folder; a failed link (no admin
                         // rights, path still occupied) stops here with a message, before "Finished !".
-                        if (!CreateSymbolicLink(gtav, gtavmod, SYMBLOC_LINK_FLAG_DIRECTORY))
+                        if (!CreateSymbolicLink(gtav, gtavmod, SYMBOLIC_LINK_FLAG_DIRECTORY))
                         { System.Windows.Forms.MessageBox.Show("ERROR ! Link not created at " + gtav + ", please restart the launcher !"); return; }
                       
                     }
@@ -394,7 +394,7 @@ namespace LauncherV2English
 
                         // Same link step as in solo mode, but pointing GTAV back at the
                         // "(original)" folder.
-                        if (!CreateSymbolicLink(gtav, gtavori, SYMBLOC_LINK_FLAG_DIRECTORY))
+                        if (!CreateSymbolicLink(gtav, gtavori, SYMBOLIC_LINK_FLAG_DIRECTORY))
                         { System.Windows.Forms.MessageBox.Show("ERROR ! Link not created at " + gtav + ", please restart the launcher !"); return; }
                         
                     }
