@@ -22,13 +22,13 @@ namespace LauncherV2English
         private MetroButton btnApply;
         private MetroLabel lblSoloPath;
         private MetroButton btnPlay;
-        private MetroProgressBar uiProgressBarBar;
+        private MetroProgressBar progressBar;
         private MetroRadioButton rbOnlineMode;
         private MetroRadioButton rbSoloMode;
         private MetroCheckBox chkSteam;
         private MetroLabel lblGtaVexe;
         private System.Windows.Forms.Timer Timer1;
-        private MetroLabel uiProgressBar;
+        private MetroLabel lblProgress;
         private System.Windows.Forms.PictureBox ban1;
         private MetroLabel labelInfoAdmin;
         private MetroLabel metroLabel1;
@@ -234,12 +234,12 @@ namespace LauncherV2English
                 rbOnlineMode.Enabled = false;
                 rbSoloMode.Enabled = false;
                 btnApply.Enabled = false;
-                uiProgressBar.Text = "Loading...";
+                lblProgress.Text = "Loading...";
                 Timer1.Enabled = true;
-                uiProgressBarBar.Maximum = 100;
+                progressBar.Maximum = 100;
                 // Keeps the bar below Maximum so the later additions start from a known value;
                 // four steps of 25 added to a value left at 99 would exceed 100 and throw.
-                if (uiProgressBarBar.Value == uiProgressBarBar.Maximum) { uiProgressBarBar.Value = 99; }
+                if (progressBar.Value == progressBar.Maximum) { progressBar.Value = 99; }
 
                 if (chkSteam.Checked == true)
                 {
@@ -273,9 +273,9 @@ namespace LauncherV2English
                     // "Finished !".
                     if (Directory.Exists(Properties.Settings.Default.steamOri) & Directory.Exists(Properties.Settings.Default.steamMod))
                     {
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         string gtav = Properties.Settings.Default.GTAV;
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         string gtavmod = Properties.Settings.Default.steamMod;
                         DirectoryInfo soloFolder = new DirectoryInfo(Properties.Settings.Default.GTAV);
                         if (soloFolder.Exists)
@@ -315,21 +315,21 @@ namespace LauncherV2English
                     { System.Windows.Forms.MessageBox.Show("ERROR ! Registry Key not found."); }
                     else
                     {
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         // DeleteValue throws if "InstallFolder" is missing, so the value must
                         // already exist before it is rewritten with the modded path.
                         rKey.DeleteValue("InstallFolder");
                         rKey.SetValue("InstallFolder", @Properties.Settings.Default.GTAVMOD);
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         rKey.Close();
                     }
                 } 
                 // These two steps always run, so the bar reaches 50 even when the Steam or
                 // registry branch added nothing.
-                uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
-                uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                progressBar.Value = progressBar.Value + 25;
+                progressBar.Value = progressBar.Value + 25;
                 Timer1.Enabled = false;
-                uiProgressBar.Text = "Finished !";
+                lblProgress.Text = "Finished !";
                 btnPlay.Enabled = true;
                 btnPlay.Visible = true;
                 Properties.Settings.Default.Save();
@@ -343,10 +343,10 @@ namespace LauncherV2English
                 rbOnlineMode.Enabled = false;
                 rbSoloMode.Enabled = false;
                 btnApply.Enabled = false;
-                uiProgressBar.Text = "Loading...";
+                lblProgress.Text = "Loading...";
                 Timer1.Enabled = true;
-                uiProgressBarBar.Maximum = 100;
-                if (uiProgressBarBar.Value == uiProgressBarBar.Maximum) { uiProgressBarBar.Value = 99; }
+                progressBar.Maximum = 100;
+                if (progressBar.Value == progressBar.Maximum) { progressBar.Value = 99; }
 
                 if (chkSteam.Checked == true)
                 {
@@ -373,9 +373,9 @@ namespace LauncherV2English
 
                     if (Directory.Exists(Properties.Settings.Default.steamOri) & Directory.Exists(Properties.Settings.Default.steamMod))
                     {
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         string gtav = Properties.Settings.Default.GTAV;
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         string gtavori = Properties.Settings.Default.steamOri;
                         DirectoryInfo soloFolder = new DirectoryInfo(Properties.Settings.Default.GTAV);
                         if (soloFolder.Exists)
@@ -409,17 +409,17 @@ namespace LauncherV2English
                     { System.Windows.Forms.MessageBox.Show("ERROR ! Registry Key not found."); }
                     else
                     {
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         rKey.DeleteValue("InstallFolder");
                         rKey.SetValue("InstallFolder", @Properties.Settings.Default.GTAV);
-                        uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                        progressBar.Value = progressBar.Value + 25;
                         rKey.Close();
                     }
                 }
-                uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
-                uiProgressBarBar.Value = uiProgressBarBar.Value + 25;
+                progressBar.Value = progressBar.Value + 25;
+                progressBar.Value = progressBar.Value + 25;
                 Timer1.Enabled = false;
-                uiProgressBar.Text = "Finished !";
+                lblProgress.Text = "Finished !";
                 btnPlay.Enabled = true;
                 btnPlay.Visible = true;
                 Properties.Settings.Default.Save();
@@ -537,13 +537,13 @@ namespace LauncherV2English
             this.btnApply = new MetroFramework.Controls.MetroButton();
             this.lblSoloPath = new MetroFramework.Controls.MetroLabel();
             this.btnPlay = new MetroFramework.Controls.MetroButton();
-            this.uiProgressBarBar = new MetroFramework.Controls.MetroProgressBar();
+            this.progressBar = new MetroFramework.Controls.MetroProgressBar();
             this.rbOnlineMode = new MetroFramework.Controls.MetroRadioButton();
             this.rbSoloMode = new MetroFramework.Controls.MetroRadioButton();
             this.chkSteam = new MetroFramework.Controls.MetroCheckBox();
             this.lblGtaVexe = new MetroFramework.Controls.MetroLabel();
             this.Timer1 = new System.Windows.Forms.Timer(this.components);
-            this.uiProgressBar = new MetroFramework.Controls.MetroLabel();
+            this.lblProgress = new MetroFramework.Controls.MetroLabel();
             this.ban1 = new System.Windows.Forms.PictureBox();
             this.labelInfoAdmin = new MetroFramework.Controls.MetroLabel();
             this.metroLabel1 = new MetroFramework.Controls.MetroLabel();
@@ -602,15 +602,15 @@ namespace LauncherV2English
             this.btnPlay.UseSelectable = true;
             this.btnPlay.Click += new System.EventHandler(this.btnPlay_Click);
             // 
-            // uiProgressBarBar
+            // progressBar
             // 
-            this.uiProgressBarBar.AccessibleDescription = "";
-            this.uiProgressBarBar.AccessibleName = "";
-            this.uiProgressBarBar.Location = new System.Drawing.Point(23, 360);
-            this.uiProgressBarBar.Name = "uiProgressBarBar";
-            this.uiProgressBarBar.Size = new System.Drawing.Size(675, 10);
-            this.uiProgressBarBar.TabIndex = 4;
-            this.uiProgressBarBar.Tag = "";
+            this.progressBar.AccessibleDescription = "";
+            this.progressBar.AccessibleName = "";
+            this.progressBar.Location = new System.Drawing.Point(23, 360);
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new System.Drawing.Size(675, 10);
+            this.progressBar.TabIndex = 4;
+            this.progressBar.Tag = "";
             // 
             // rbOnlineMode
             // 
@@ -657,19 +657,19 @@ namespace LauncherV2English
             this.lblGtaVexe.UseCustomBackColor = true;
             this.lblGtaVexe.UseCustomForeColor = true;
             // 
-            // uiProgressBar
+            // lblProgress
             // 
-            this.uiProgressBar.AutoSize = true;
-            this.uiProgressBar.BackColor = System.Drawing.Color.Transparent;
-            this.uiProgressBar.FontWeight = MetroFramework.MetroLabelWeight.Regular;
-            this.uiProgressBar.Location = new System.Drawing.Point(324, 373);
-            this.uiProgressBar.Name = "uiProgressBar";
-            this.uiProgressBar.Size = new System.Drawing.Size(64, 19);
-            this.uiProgressBar.TabIndex = 9;
-            this.uiProgressBar.Text = "Waiting...";
-            this.uiProgressBar.UseCustomBackColor = true;
-            this.uiProgressBar.UseCustomForeColor = true;
-            this.uiProgressBar.UseStyleColors = true;
+            this.lblProgress.AutoSize = true;
+            this.lblProgress.BackColor = System.Drawing.Color.Transparent;
+            this.lblProgress.FontWeight = MetroFramework.MetroLabelWeight.Regular;
+            this.lblProgress.Location = new System.Drawing.Point(324, 373);
+            this.lblProgress.Name = "lblProgress";
+            this.lblProgress.Size = new System.Drawing.Size(64, 19);
+            this.lblProgress.TabIndex = 9;
+            this.lblProgress.Text = "Waiting...";
+            this.lblProgress.UseCustomBackColor = true;
+            this.lblProgress.UseCustomForeColor = true;
+            this.lblProgress.UseStyleColors = true;
             // 
             // ban1
             // 
@@ -852,12 +852,12 @@ namespace LauncherV2English
             this.Controls.Add(this.metroLabel1);
             this.Controls.Add(this.labelInfoAdmin);
             this.Controls.Add(this.ban1);
-            this.Controls.Add(this.uiProgressBar);
+            this.Controls.Add(this.lblProgress);
             this.Controls.Add(this.lblGtaVexe);
             this.Controls.Add(this.chkSteam);
             this.Controls.Add(this.rbSoloMode);
             this.Controls.Add(this.rbOnlineMode);
-            this.Controls.Add(this.uiProgressBarBar);
+            this.Controls.Add(this.progressBar);
             this.Controls.Add(this.btnPlay);
             this.Controls.Add(this.lblSoloPath);
             this.Controls.Add(this.btnApply);

@@ -32,8 +32,8 @@ namespace LauncherTests
                 var launcher = user.Open();
                 Apply(launcher, "rbSoloMode");
                 Assert.Equal(mod, Registry.LocalMachine.OpenSubKey(GameKey).GetValue("InstallFolder"));
-                Assert.Equal(100, Get<MetroProgressBar>(launcher, "uiProgressBarBar").Value);
-                Assert.Equal("Finished !", Get<MetroLabel>(launcher, "uiProgressBar").Text);
+                Assert.Equal(100, Get<MetroProgressBar>(launcher, "progressBar").Value);
+                Assert.Equal("Finished !", Get<MetroLabel>(launcher, "lblProgress").Text);
                 Assert.True(Get<MetroButton>(launcher, "btnPlay").Enabled);
                 Assert.Equal(mod, Settings.Default.rage);
                 launcher.Close();
@@ -82,7 +82,7 @@ namespace LauncherTests
                 File.WriteAllText(gtav, "leftover");
                 Apply(launcher = user.Open(), "rbSoloMode");
                 Assert.Contains(": ERROR ! Link not created at " + gtav + ", please restart the launcher !", user.Seen);
-                Assert.NotEqual("Finished !", Get<MetroLabel>(launcher, "uiProgressBar").Text);
+                Assert.NotEqual("Finished !", Get<MetroLabel>(launcher, "lblProgress").Text);
             }
         }
     }
