@@ -87,9 +87,6 @@ namespace LauncherV2English
             }
             
             // GTAV Online
-            
-            string curFile = "";
-            curFile = "";
 
             if (Properties.Settings.Default.GTAV == "")
             {
@@ -100,8 +97,7 @@ namespace LauncherV2English
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    curFile = dialog.SelectedPath;
-                    Properties.Settings.Default.GTAV = curFile;
+                    Properties.Settings.Default.GTAV = dialog.SelectedPath;
                     MessageBox.Show(Properties.Settings.Default.GTAV + " was successfully added !");
                     lblOnlinePath.Text = Convert.ToString(Properties.Settings.Default.GTAV);
                     Properties.Settings.Default.Save();
@@ -116,8 +112,6 @@ namespace LauncherV2English
             }
 
             //GTAV Solo
-            string curFile2 = "";
-            curFile2 = "";
 
             // The modded folder is only requested when neither the plain nor the Steam-renamed
             // path is stored.
@@ -130,8 +124,7 @@ namespace LauncherV2English
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    curFile2 = dialog.SelectedPath;
-                    Properties.Settings.Default.GTAVMOD = curFile2;
+                    Properties.Settings.Default.GTAVMOD = dialog.SelectedPath;
                     MessageBox.Show(Properties.Settings.Default.GTAVMOD + " was successfully added !");
                     lblSoloPath.Text = Convert.ToString(Properties.Settings.Default.GTAVMOD);
                     Properties.Settings.Default.Save();
@@ -154,8 +147,7 @@ namespace LauncherV2English
             string RAGE_PATH1 = GTAV_FOLDER+@"\RAGEPluginHook.exe";
             string STEAM_ORI = Properties.Settings.Default.steamOri;
 
-            string RAGE_PATH2 = "";
-            RAGE_PATH2 = GTAVMOD_FOLDER + @"\RAGEPluginHook.exe";
+            string RAGE_PATH2 = GTAVMOD_FOLDER + @"\RAGEPluginHook.exe";
 
             // Either folder may hold the hook; if neither does, the Rage option is disabled.
             if (File.Exists(RAGE_PATH1) || File.Exists(RAGE_PATH2))
@@ -170,11 +162,9 @@ namespace LauncherV2English
                 chkRage.Enabled = false;
             }
 
-            string LAUNCHER_PATH1 = "";
-            LAUNCHER_PATH1 = GTAV_FOLDER + @"\GTAVLauncher.exe";
+            string LAUNCHER_PATH1 = GTAV_FOLDER + @"\GTAVLauncher.exe";
 
-            string LAUNCHER_PATH2 = "";
-            LAUNCHER_PATH2 = STEAM_ORI + @"\GTAVLauncher.exe";
+            string LAUNCHER_PATH2 = STEAM_ORI + @"\GTAVLauncher.exe";
             
             // LAUNCHER_PATH2 covers the Steam layout where the original folder was renamed with
             // the "(original)" suffix.
@@ -319,7 +309,7 @@ namespace LauncherV2English
                         // DeleteValue throws if "InstallFolder" is missing, so the value must
                         // already exist before it is rewritten with the modded path.
                         rKey.DeleteValue("InstallFolder");
-                        rKey.SetValue("InstallFolder", @Properties.Settings.Default.GTAVMOD);
+                        rKey.SetValue("InstallFolder", Properties.Settings.Default.GTAVMOD);
                         progressBar.Value = progressBar.Value + 25;
                         rKey.Close();
                     }
@@ -411,7 +401,7 @@ namespace LauncherV2English
                     {
                         progressBar.Value = progressBar.Value + 25;
                         rKey.DeleteValue("InstallFolder");
-                        rKey.SetValue("InstallFolder", @Properties.Settings.Default.GTAV);
+                        rKey.SetValue("InstallFolder", Properties.Settings.Default.GTAV);
                         progressBar.Value = progressBar.Value + 25;
                         rKey.Close();
                     }
