@@ -7,7 +7,7 @@ using static LauncherTests.Harness;
 
 namespace LauncherTests
 {
-    // Jobs 6 and 7: Apply switches the game between the original and the modded folder.
+    // Apply switches the game between the original and the modded folder.
     public class ApplyTests
     {
         const string GameKey = @"Software\Wow6432Node\Rockstar Games\Grand Theft Auto V";

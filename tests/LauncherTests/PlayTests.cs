@@ -8,7 +8,7 @@ using static LauncherTests.Harness;
 
 namespace LauncherTests
 {
-    // Jobs 8 to 10: PLAY, CLOSE and the links.
+    // PLAY, CLOSE and the links.
     public class PlayTests
     {
         [Fact]

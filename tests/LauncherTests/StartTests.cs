@@ -9,7 +9,7 @@ using static LauncherTests.Harness;
 
 namespace LauncherTests
 {
-    // Jobs 1 to 5: what the window does when it starts, and the reset link.
+    // What the window does when it starts, and the reset link.
     public class StartTests
     {
         static readonly Color Found = Color.FromArgb(255, 32, 140, 88);
